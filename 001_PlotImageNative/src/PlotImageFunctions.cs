@@ -37,9 +37,9 @@ namespace PlotImageNative
           string ctfFilePath= assembly.Location;
 
           // Strips the file name from the assembly location and keeps its directory, e.g.
-          // "dir\sub\PlotImage.dll" becomes "dir\sub". With no backslash the index is -1, Remove
-          // throws, and the catch below records the failure.
-          int lastDelimiter= ctfFilePath.LastIndexOf(@"\");
+          // "dir/sub/PlotImage.dll" becomes "dir/sub". With no directory separator the index is -1,
+          // Remove throws, and the catch below records the failure.
+          int lastDelimiter= ctfFilePath.LastIndexOf(Path.DirectorySeparatorChar);
 
           ctfFilePath= ctfFilePath.Remove(lastDelimiter, (ctfFilePath.Length - lastDelimiter));
 

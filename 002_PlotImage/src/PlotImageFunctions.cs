@@ -39,13 +39,13 @@ namespace PlotImage
 
           string ctfFilePath= assembly.Location;
 
-          // Splits the assembly path at its last backslash to get the folder. For a Location of
-          // C:\app\bin\PlotImage.dll, lastDelimiter is 10. If there is no backslash, the -1 makes
-          // Remove throw, and the catch below turns that into ex_.
-          int lastDelimiter= ctfFilePath.LastIndexOf(@"\");
+          // Splits the assembly path at its last directory separator to get the folder. For a
+          // Location of /app/bin/PlotImage.dll, lastDelimiter is 8. If there is no separator, the -1
+          // makes Remove throw, and the catch below turns that into ex_.
+          int lastDelimiter= ctfFilePath.LastIndexOf(Path.DirectorySeparatorChar);
 
-          // Removes everything from the last backslash to the end, so the folder has no trailing
-          // separator: C:\app\bin in the example above.
+          // Removes everything from the last separator to the end, so the folder has no trailing
+          // separator: /app/bin in the example above.
           ctfFilePath= ctfFilePath.Remove(lastDelimiter, (ctfFilePath.Length - lastDelimiter));
 
           string ctfFileName = "PlotImage.ctf";
