@@ -56,6 +56,23 @@ namespace PlotImage.Tests
                                    { 4, 0, 0, 5, 20, 4 }, { 5, 2, 1, 5, 21, 5 } }, Assert.IsType<double[,]>(rows));
     }
 
+    private class TypeSafe : PlotImageNative.PlotImageFunctions
+    {
+      public object[] Slab(string file, params object[] rows)
+      {
+        object[] outputs= null;
+        slabsize(1, ref outputs, new object[] { file }, rows);
+        return outputs;
+      }
+    }
+
+    [Fact]
+    public void SlabsizeTakesArgsInThenVarArgsInThroughTheTypeSafeCall()
+    {
+      object[] outputs= new TypeSafe().Slab(Write("A B\n1 2\n3 4\n5 6\n"), 3, 3);
+      Assert.Equal(new double[,] { { 3, 4 } }, Assert.IsType<double[,]>(Assert.Single(outputs)));
+    }
+
     [Fact]
     public void PlotImageLaysOneVariableAtOneDepthOnAnXByYGrid()
     {
