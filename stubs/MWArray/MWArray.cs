@@ -7,7 +7,7 @@ namespace MathWorks.MATLAB.NET.Arrays
   /// </summary>
   public class MWArray
   {
-    private MWArray(object value)
+    internal MWArray(object value)
     {
       Value= value;
     }
@@ -25,11 +25,6 @@ namespace MathWorks.MATLAB.NET.Arrays
     public static implicit operator MWArray(double value)
     {
       return new MWArray(new double[,] { { value } });
-    }
-
-    internal static MWArray Wrap(object value)
-    {
-      return new MWArray(value);
     }
   }
 }

@@ -136,7 +136,7 @@ end
     /// </summary>
     public MWArray[] EvaluateFunction(int numArgsOut, string functionName, params MWArray[] argsIn)
     {
-      return EvaluateFunction(numArgsOut, functionName, (object[])argsIn).Select(MWArray.Wrap).ToArray();
+      return EvaluateFunction(numArgsOut, functionName, (object[])argsIn).Select(value => new MWArray(value)).ToArray();
     }
 
     /// <summary>
