@@ -4,7 +4,7 @@ function Output = PlotImage(filename, variable, depth)
 %   Without depth, the smallest depth; without variable, the first column after Depth.
 S = NodeDepthStressImport(filename);
 fid = fopen(filename);
-names = regexp(strtrim(fgetl(fid)), '[\s,]+', 'split');
+names = regexp(strtrim(fgetl(fid)), '\s*,\s*|\s+', 'split');
 fclose(fid);
 if nargin < 2
     variable = names{5};

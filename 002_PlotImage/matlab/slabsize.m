@@ -1,7 +1,7 @@
 function Result = slabsize(filename, startRow, endRow)
 %SLABSIZE Numeric rows on lines startRow to endRow of a text file whose line 1 is a header.
-%   Values are separated by spaces, tabs or commas. Without startRow and endRow, line 2 to the end;
-%   an endRow past the end stops at the last line.
+%   Values are separated by spaces, tabs or a comma; an empty field between commas is NaN. Without
+%   startRow and endRow, line 2 to the end; an endRow past the end stops at the last line.
 if nargin < 2
     startRow = 2;
 end
@@ -11,6 +11,6 @@ end
 lines = regexp(fileread(filename), '\r?\n', 'split');
 lines = strtrim(lines(startRow:min(endRow, numel(lines))));
 lines = lines(~cellfun('isempty', lines));
-rows = cellfun(@(line) str2double(regexp(line, '[\s,]+', 'split')), lines, 'UniformOutput', false);
+rows = cellfun(@(line) str2double(regexp(line, '\s*,\s*|\s+', 'split')), lines, 'UniformOutput', false);
 Result = vertcat(rows{:});
 end

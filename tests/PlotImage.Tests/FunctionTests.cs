@@ -27,10 +27,11 @@ namespace PlotImage.Tests
     [Fact]
     public void SlabsizeReadsAWindowOfLinesAndDefaultsToAllRows()
     {
-      string file= Write("A B C\n1 2 3\n4\t5\t6\r\n7, 8, 9\n");
-      Assert.Equal(new double[,] { { 1, 2, 3 }, { 4, 5, 6 }, { 7, 8, 9 } }, Matrix(functions.slabsize(file)));
+      string file= Write("A B C\n1 2 3\n4\t5\t6\r\n7, 8, 9\n10,,12\n");
+      Assert.Equal(new double[,] { { 1, 2, 3 }, { 4, 5, 6 }, { 7, 8, 9 }, { 10, double.NaN, 12 } },
+                   Matrix(functions.slabsize(file)));
       Assert.Equal(new double[,] { { 4, 5, 6 } }, Matrix(functions.slabsize(file, 3, 3)));
-      Assert.Equal(new double[,] { { 7, 8, 9 } }, Matrix(functions.slabsize(file, 4, 99)));
+      Assert.Equal(new double[,] { { 7, 8, 9 }, { 10, double.NaN, 12 } }, Matrix(functions.slabsize(file, 4, 99)));
     }
 
     [Fact]
