@@ -217,6 +217,11 @@ end
 
     private static double Number(string text)
     {
+      // Octave's NA, a missing value that reads from a file as "NA", is a NaN here.
+      if (text == "NA")
+      {
+        return double.NaN;
+      }
       if (text.EndsWith("Inf"))
       {
         return text.StartsWith("-") ? double.NegativeInfinity : double.PositiveInfinity;

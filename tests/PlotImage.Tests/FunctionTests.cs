@@ -37,8 +37,8 @@ namespace PlotImage.Tests
     [Fact]
     public void NodeImportReturnsTheRowsThroughTheNumArgsOutForm()
     {
-      MWArray[] outputs= functions.nodeImport(1, Write("Node S1 S2\n7 1.5 -2\n8 3 4e2\n"));
-      Assert.Equal(new double[,] { { 7, 1.5, -2 }, { 8, 3, 400 } }, Matrix(Assert.Single(outputs)));
+      MWArray[] outputs= functions.nodeImport(1, Write("Node S1 S2\n7 1.5 -2\n8 3 4e2\n9 NA 1\n"));
+      Assert.Equal(new double[,] { { 7, 1.5, -2 }, { 8, 3, 400 }, { 9, double.NaN, 1 } }, Matrix(Assert.Single(outputs)));
     }
 
     [Fact]
