@@ -14,7 +14,12 @@ namespace Example
   {
     public static void Main(string[] args)
     {
-      bool native= args[0] == "--native";
+      bool native= args.Length > 0 && args[0] == "--native";
+      if (args.Length < (native ? 2 : 1))
+      {
+        Console.Error.WriteLine("Example [--native] FUNCTION [ARGUMENT ...]");
+        Environment.Exit(2);
+      }
       string function= args[native ? 1 : 0];
       // A number goes as a double, anything else as text.
       object[] inputs= args.Skip(native ? 2 : 1).Select(arg =>
@@ -39,13 +44,18 @@ namespace Example
     }
 
     // Calls the overload of the function that takes one parameter of the given type per input. An
-    // error ends the program with its message.
+    // error, or no such overload, ends the program with its message.
     private static object Call(object functions, string function, Type parameter, object[] inputs)
     {
+      MethodInfo method= functions.GetType().GetMethod(function, Enumerable.Repeat(parameter, inputs.Length).ToArray());
+      if (method == null)
+      {
+        Console.Error.WriteLine("PlotImage has no function " + function + " of " + inputs.Length + " inputs");
+        Environment.Exit(1);
+      }
       try
       {
-        return functions.GetType().GetMethod(function, Enumerable.Repeat(parameter, inputs.Length).ToArray())
-          .Invoke(functions, inputs);
+        return method.Invoke(functions, inputs);
       }
       catch (TargetInvocationException e)
       {
