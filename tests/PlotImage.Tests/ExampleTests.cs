@@ -7,26 +7,26 @@ namespace PlotImage.Tests
 {
   public class ExampleTests
   {
-    private static Process Run(string arguments)
+    // Runs the example, reading its error output to the end before waiting, so a full pipe cannot
+    // stall it, and returns that output once the exit code is checked.
+    private static string Run(string arguments, int exitCode)
     {
       Process example= Process.Start(new ProcessStartInfo("mono",
         "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.exe") + "\" " + arguments)
       {
         UseShellExecute= false, RedirectStandardError= true
       });
+      string error= example.StandardError.ReadToEnd();
       example.WaitForExit();
-      return example;
+      Assert.Equal(exitCode, example.ExitCode);
+      return error;
     }
 
     [Fact]
     public void AMissingOrMisspeltFunctionEndsTheExampleWithItsMessage()
     {
-      Process example= Run("");
-      Assert.Equal(2, example.ExitCode);
-      Assert.Contains("Example [--native] FUNCTION", example.StandardError.ReadToEnd());
-      example= Run("--native plotimage nodes.txt");
-      Assert.Equal(1, example.ExitCode);
-      Assert.Contains("PlotImage has no function plotimage of 1 inputs", example.StandardError.ReadToEnd());
+      Assert.Contains("Example [--native] FUNCTION", Run("", 2));
+      Assert.Contains("PlotImage has no function plotimage of 1 inputs", Run("--native plotimage nodes.txt", 1));
     }
   }
 }
