@@ -52,16 +52,16 @@ namespace PlotImage
 
           Stream embeddedCtfStream = null;
 
-          String[] resourceStrings = assembly.GetManifestResourceNames();
+          String[] resourceStreamNames= assembly.GetManifestResourceNames();
 
-          foreach (String name in resourceStrings)
+          foreach (String resourceStreamName in resourceStreamNames)
           {
             // Uses Contains rather than equality because manifest resource names carry a namespace
             // prefix before the file name. Only the first matching name is used. If none matches,
             // embeddedCtfStream stays null and is passed on as null.
-            if (name.Contains(ctfFileName))
+            if (resourceStreamName.Contains(ctfFileName))
             {
-              embeddedCtfStream = assembly.GetManifestResourceStream(name);
+              embeddedCtfStream = assembly.GetManifestResourceStream(resourceStreamName);
               break;
             }
           }
